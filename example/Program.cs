@@ -1,4 +1,4 @@
-// Plays the engine's part: the first scene's scripts, their messages frame by frame, the user's clicks.
+// Plays the engine and the user, frame by frame.
 using UnityEngine;
 
 class Program

@@ -53,4 +53,10 @@ public class Loading : MonoBehaviour
 		// Setting the timer below zero makes the next Update load the following level at once.
 		this.timer = -1f;
 	}
+	
+	void OnDestroy ()
+	{
+		this.interstitial.OnAdClosed -= this.AdClosed;
+		this.interstitial.Destroy ();
+	}
 }

@@ -23,7 +23,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Object
 	{
 		public MonoBehaviour gameObject { get { return this; } }
-		// Calls the script's own method, as the engine does.
 		public void SendMessage (string name)
 		{
 			GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke (this, null);
@@ -146,6 +145,9 @@ namespace GoogleMobileAds.Api
 		{
 			shows++;
 			shown = this;
+		}
+		public void Destroy ()
+		{
 		}
 		// Plays the user closing the ad.
 		public void Close ()
