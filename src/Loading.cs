@@ -18,7 +18,7 @@ public class Loading : MonoBehaviour
 		this.interstitial = new GoogleMobileAds.Api.InterstitialAd (this.adUnitId);
 		GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder ().Build ();
 		this.interstitial.LoadAd (request);
-		this.interstitial.OnAdClosed += new System.EventHandler<System.EventArgs> (this.AdClosed);
+		this.interstitial.OnAdClosed += this.AdClosed;
 	}
 	
 	void OnGUI()
